@@ -10,11 +10,12 @@ namespace ChatGPTPrompts
     {
         public string OpenAIApiKey { get; set; }
         public string OpenAIModel { get; set; }
+        public string OpenAIChatUrl { get; set; }
 
         public static AppSettings Load()
         {
             string path = Application.StartupPath + "\\Settings.bin";
-            AppSettings entity = new AppSettings { OpenAIApiKey = "", OpenAIModel = "gpt-4o" };
+            AppSettings entity = new AppSettings { OpenAIApiKey = "", OpenAIModel = "gpt-4o", OpenAIChatUrl = "https://api.openai.com/v1/chat/completions" };
             if (!File.Exists(path))
             {
                 return entity;
