@@ -161,7 +161,7 @@ namespace ChatGPTPrompts
             }
             dgvInputs.DataSource = inputs;
             dgvInputs.Columns["InputName"].ReadOnly = true;
-            dgvInputs.Columns["InputValue"].ReadOnly = false;
+            dgvInputs.Columns["InputValue"].ReadOnly = false; // Mono binds every column read-only
         }
 
         internal void btnStart_Click(object sender, EventArgs e)
