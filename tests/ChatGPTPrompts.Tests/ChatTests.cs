@@ -43,9 +43,9 @@ namespace ChatGPTPrompts.Tests
             Fixture = fixture;
         }
 
-        private FrmMain NewForm(string apiKey)
+        private FrmMain NewForm(string apiKey, string url = null)
         {
-            AppSettings.Save(new AppSettings { OpenAIApiKey = apiKey, OpenAIModel = "test-model", OpenAIChatUrl = Fixture.Url });
+            AppSettings.Save(new AppSettings { OpenAIApiKey = apiKey, OpenAIModel = "test-model", OpenAIChatUrl = url ?? Fixture.Url });
             return new FrmMain();
         }
 
@@ -94,8 +94,7 @@ namespace ChatGPTPrompts.Tests
         [Fact]
         public void NoServerListeningShowsTheFailure()
         {
-            AppSettings.Save(new AppSettings { OpenAIApiKey = "test-key", OpenAIModel = "test-model", OpenAIChatUrl = "http://127.0.0.1:1/v1/chat/completions" });
-            FrmMain form = new FrmMain();
+            FrmMain form = NewForm("test-key", "http://127.0.0.1:1/v1/chat/completions");
             Send(form, "Hello");
             Assert.Matches("Error: .+", form.txtTranscript.Text);
         }
