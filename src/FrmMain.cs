@@ -124,7 +124,7 @@ namespace ChatGPTPrompts
             txtTranscript.AppendText(who + ": " + text + Environment.NewLine + Environment.NewLine);
         }
 
-        internal void lstCategories_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstCategories_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstPrompts.Items.Clear();
             lstPrompts.Items.AddRange(Prompts.Where(p => p.category == (string)lstCategories.SelectedItem).Select(p => p.PromptText).ToArray());
@@ -140,7 +140,7 @@ namespace ChatGPTPrompts
             tabMain.SelectedTab = tabChat;
         }
 
-        internal void lstTools_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstTools_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lstTools.SelectedIndices.Count == 0)
             {
