@@ -21,9 +21,10 @@ namespace ChatGPTPrompts
                 return entity;
             }
             XmlSerializer formatter = new XmlSerializer(typeof(AppSettings));
-            FileStream fs = new FileStream(path, FileMode.Open);
-            entity = (AppSettings)formatter.Deserialize(fs);
-            fs.Close();
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+            {
+                entity = (AppSettings)formatter.Deserialize(fs);
+            }
             return entity;
         }
 
